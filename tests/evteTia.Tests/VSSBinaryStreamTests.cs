@@ -12,9 +12,9 @@ namespace evteTia.Tests
 {
     public class VSSBinaryStreamTests
     {
-        private static VSSBinaryStream Window(string text, long start, long length)
+        internal static VSSBinaryStream Window(byte[] bytes, long start, long length)
         {
-            var stream = new VSSBinaryStream(Encoding.Unicode.GetBytes(text));
+            var stream = new VSSBinaryStream(bytes);
             stream.DataStartPosition = start;
             stream.DataLength = length;
             stream.Position = 0;
@@ -24,7 +24,7 @@ namespace evteTia.Tests
         [Fact]
         public void ReadsAWindowOfText()
         {
-            var stream = Window("Hello, world!", 7, 5);
+            var stream = Window(Encoding.Unicode.GetBytes("Hello, world!"), 7, 5);
 
             Assert.Equal("world", new StreamReader(stream, Encoding.Unicode).ReadToEnd());
             Assert.Equal(5, stream.DataStringLength);
@@ -34,7 +34,7 @@ namespace evteTia.Tests
         [Fact]
         public void SeeksFromBeginAndEnd()
         {
-            var stream = Window("Hello, world!", 7, 5);
+            var stream = Window(Encoding.Unicode.GetBytes("Hello, world!"), 7, 5);
 
             Assert.Equal(2, stream.Seek(2, SeekOrigin.Begin));
             Assert.Equal('o', (char)stream.ReadByte());

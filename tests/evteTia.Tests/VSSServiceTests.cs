@@ -62,10 +62,7 @@ namespace evteTia.Tests
         {
             var response = this._provider.Execute(new VSSRequest { cmdname = "SELL", param1 = "ticket", returnbinary = "Y" });
 
-            var stream = new VSSBinaryStream(response.returndatabinary);
-            stream.DataStartPosition = 5;
-            stream.DataLength = 6;
-            stream.Position = 0;
+            var stream = VSSBinaryStreamTests.Window(response.returndatabinary, 5, 6);
             Assert.Null(response.returndata);
             Assert.Equal("ticket", new StreamReader(stream, Encoding.Unicode).ReadToEnd());
         }
