@@ -15,12 +15,12 @@ namespace evteTia
         public List<Package> Packages;
         public string PastSale;
         /// <summary>
-        /// When zero, the ShouldSerialize method below keeps the element out of the XML.
+        /// When zero, ShouldSerializeAdvanceSeatingExtraMinutes below keeps the element out of the XML.
         /// </summary>
         public int AdvanceSeatingExtraMinutes;
-        public bool ShouldSerializeIsPastSale()
+        public bool ShouldSerializePastSale()
         {
-            return PastSale.Equals("Y", StringComparison.OrdinalIgnoreCase);
+            return "Y".Equals(PastSale, StringComparison.OrdinalIgnoreCase);
         }
         /// <summary>
         /// XmlSerializer finds this by name and omits AdvanceSeatingExtraMinutes when it returns

@@ -46,6 +46,7 @@ namespace evteTia
                     throw new IndexOutOfRangeException(string.Format("Start position {0} does not fall within the size of the underlying data", value));
                 }
                 this._dataStartPos = value;
+                this._currentPos = value;
             }
         }
 

@@ -26,7 +26,7 @@ namespace evteTia.Tests
         {
             var order = new Order
             {
-                PastSale = "N",
+                PastSale = "Y",
                 Tickets = new List<Ticket> { new Ticket { TicketTypeCode = "ADULT", Quantity = "2" } },
                 Packages = new List<Package>
                 {
@@ -46,7 +46,7 @@ namespace evteTia.Tests
             Assert.NotNull(ticket.Element("VoucherPIN"));
 
             var read = (Order)new XmlSerializer(typeof(Order)).Deserialize(new StringReader(xml));
-            Assert.Equal("N", read.PastSale);
+            Assert.Equal("Y", read.PastSale);
             Assert.Equal("2", read.Tickets.Single().Quantity);
             var package = read.Packages.Single();
             Assert.Equal(("CHILD", "3"), (package.PackageTickets.Single().Code, package.PackageTickets.Single().Qty));

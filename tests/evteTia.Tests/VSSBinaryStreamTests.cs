@@ -29,6 +29,12 @@ namespace evteTia.Tests
             Assert.Equal("world", new StreamReader(stream, Encoding.Unicode).ReadToEnd());
             Assert.Equal(5, stream.DataStringLength);
             Assert.Equal(10, stream.Length);
+
+            var unseeked = new VSSBinaryStream(Encoding.Unicode.GetBytes("Hello, world!"));
+            unseeked.DataStartPosition = 7;
+            unseeked.DataLength = 5;
+            Assert.Equal(0, unseeked.Position);
+            Assert.Equal("world", new StreamReader(unseeked, Encoding.Unicode).ReadToEnd());
         }
 
         [Fact]
