@@ -141,11 +141,9 @@ namespace evteTia
 
         public override int Read(byte[] buffer, int offset, int count)
         {
-            var result = 0;
-
             // Reads stop at the inclusive end; at the end this yields 0, which signals end of
             // stream.
-            result = checked((int)Math.Min(count, this._dataEndPos + 1 - this._currentPos));
+            var result = checked((int)Math.Min(count, this._dataEndPos + 1 - this._currentPos));
 
             Array.Copy(this._bytes, this._currentPos, buffer, offset, result);
             this._currentPos = this._currentPos + result;
