@@ -4,8 +4,6 @@ using System;
 using System.IO;
 using System.Text;
 
-using evteTia;
-
 #endregion
 
 namespace evteTia
