@@ -49,7 +49,6 @@ namespace OrderExample
             var stream = new VSSBinaryStream(response.returndatabinary);
             stream.DataStartPosition = 8;
             stream.DataLength = 9;
-            stream.Position = 0;
             Console.WriteLine("Window: {0}", new StreamReader(stream, Encoding.Unicode).ReadToEnd());
         }
     }

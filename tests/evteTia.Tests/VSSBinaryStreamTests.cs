@@ -17,7 +17,6 @@ namespace evteTia.Tests
             var stream = new VSSBinaryStream(bytes);
             stream.DataStartPosition = start;
             stream.DataLength = length;
-            stream.Position = 0;
             return stream;
         }
 
@@ -26,15 +25,10 @@ namespace evteTia.Tests
         {
             var stream = Window(Encoding.Unicode.GetBytes("Hello, world!"), 7, 5);
 
+            Assert.Equal(0, stream.Position);
             Assert.Equal("world", new StreamReader(stream, Encoding.Unicode).ReadToEnd());
             Assert.Equal(5, stream.DataStringLength);
             Assert.Equal(10, stream.Length);
-
-            var unseeked = new VSSBinaryStream(Encoding.Unicode.GetBytes("Hello, world!"));
-            unseeked.DataStartPosition = 7;
-            unseeked.DataLength = 5;
-            Assert.Equal(0, unseeked.Position);
-            Assert.Equal("world", new StreamReader(unseeked, Encoding.Unicode).ReadToEnd());
         }
 
         [Fact]
